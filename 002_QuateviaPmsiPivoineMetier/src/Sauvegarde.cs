@@ -265,10 +265,8 @@ namespace Quatevia.Pmsi.Pivoine.Metier
                 ////Suppresion des fichiers temporaires
                 file.Close();
                 DirectoryInfo di = new DirectoryInfo(repWks);
-                // Only *.txt files are removed before the folder is deleted; the copied .xml
-                // outputs stay behind, so Directory.Delete throws on a non-empty folder, and an
-                // exception from finally replaces the true or false already being returned.
-                FileInfo[] fifi = di.GetFiles("*.txt");
+                // Every copied file, .txt and .xml alike, is removed before the folder is deleted.
+                FileInfo[] fifi = di.GetFiles();
                 foreach (FileInfo fi in fifi)
                 {
                    

@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using QUATEVIA.API.PP.Commun.Utils;
+using Quatevia.Pmsi.Pivoine.Metier;
+using Quatevia.Pmsi.Pivoine.Metier.Utilite;
+using Xunit;
+
+namespace Quatevia.PIVOINE.Tests
+{
+    [Collection("Pivoine")]
+    public class SauvegardeTests
+    {
+        private static void Ecrire(string chemin)
+        {
+            File.WriteAllText(chemin, "contenu de " + Path.GetFileName(chemin));
+        }
+
+        [Fact]
+        public void SauvegardeFichiersTraitement_archive_et_signe_un_traitement_RPS_et_RPA()
+        {
+            string travail = Path.Combine(Path.GetTempPath(), "PivoineSauvegarde");
+            if (Directory.Exists(travail)) Directory.Delete(travail, true);
+            Rep.Travail = travail + "\\";
+            Directory.CreateDirectory(Rep.Wks);
+            Directory.CreateDirectory(Rep.Sauvegarde);
+            Directory.CreateDirectory(Rep.Travail + "Anomalies_Externes");
+            Ecrire(Rep.Travail + "Anomalies_Externes\\Externe.txt");
+
+            Moteur.ChaineRacineNomTraitement = "T01_";
+            Moteur.BoolTraitementRPS = Moteur.BoolTraitementRPA = true;
+            Moteur.FichierRPS = Rep.Travail + "rps.txt";
+            Moteur.FichierAnoHosp = Rep.Travail + "anohosp.txt";
+            Moteur.FichierHospPmsi = Rep.Travail + "hosppmsi.txt";
+            Moteur.FichierRPA = Rep.Travail + "rpa.txt";
+            foreach (string f in new[] { Moteur.FichierRPS, Moteur.FichierAnoHosp, Moteur.FichierHospPmsi, Moteur.FichierRPA })
+                Ecrire(f);
+            foreach (string f in new[] { "ERREUR_FORMAT_CONTENU_FICHIER.txt", "INFO_BONNE_QUALITE_RPS.txt", "AnoNews.txt",
+                "AnoDgfCalcul.txt", "RPS.xml", "ANO_RPA_ErreurContenu.txt", "RPA.xml", "hospi_PMSI.txt" })
+                Ecrire(Rep.Wks + f);
+
+            Assert.True(Sauvegarde.SauvegardeFichiersTraitement());
+
+            string[] entrees = ZipFile.OpenRead(Rep.Sauvegarde + "\\" + Moteur.NomArchiveCourante + "_In.zip").Entries.Select(e => e.Name).ToArray();
+            Assert.Equal(new[] { "T01_AnoHosp.txt", "T01_hospi_PMSI.txt", "T01_hospi_PMSI_Transmis.txt", "T01_RPApublic.txt", "T01_RPSpublic.txt" },
+                entrees.OrderBy(n => n, StringComparer.OrdinalIgnoreCase));
+            string[] sorties = ZipFile.OpenRead(Rep.Sauvegarde + "\\" + Moteur.NomArchiveCourante + "_Out.zip").Entries.Select(e => e.Name).ToArray();
+            Assert.Equal(8, sorties.Length);
+            Assert.Contains("T01_RPS_Traités.xml", sorties);
+            Assert.Contains("T01_RPA_Traités.xml", sorties);
+            Assert.Contains("Externe.txt", sorties);
+
+            string[] signees = Directory.GetFiles(Rep.WksSauvIn).Concat(Directory.GetFiles(Rep.WksSauvOut))
+                .OrderBy(f => Path.GetFileName(f)).ToArray();
+            string[] signature = File.ReadAllLines(Rep.Wks + "SignatureDatim.txt");
+            Assert.Equal(UtilPOP.ControlIntegrite.CalculVersion(signees), signature[0]);
+            Assert.Equal("ARCHIVE : " + Moteur.NomArchiveCourante, signature[3]);
+            Assert.StartsWith("T01__", Moteur.NomArchiveCourante);
+            Assert.False(Directory.Exists(Rep.Wks + "tmp"));
+        }
+    }
+}
