@@ -777,7 +777,7 @@ namespace Quatevia.PIVOINE.SERVICE
             int i_numSeuil = 0;
             try
             {
-                Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(Quatevia.Pmsi.Pivoine.Metier.Log.RCS_P3_RAPPORT_CHAINAGE_SEJOUR);
+                Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(Log.RCS_P3_RAPPORT_CHAINAGE_SEJOUR);
 
 
                 // Creation de la jointure d'ANOHOSP et HOSPPMSI sur IDSEJ et NOSEJ quand possible
@@ -799,7 +799,7 @@ namespace Quatevia.PIVOINE.SERVICE
                 foreach (List<object> array in tabDoublons4)
                 {
                     i_numSeuil++;
-                    Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(string.Format(Log.RCS_P3_LIGNE_ANOHOSP_NUMADM_PATIENTDIF, array[0].ToString()));
+                    Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(string.Format(Log.RCS_P3_LIGNE_ANOHOSP_NUMADM_PATIENTDIF, array.ToArray()));
                 }
                 #endregion
 
@@ -819,7 +819,7 @@ namespace Quatevia.PIVOINE.SERVICE
                 if (!_base.Insertion(Requete.INSERT_ANO_HOSP_WO_DOUB))
                     throw new Exception("Erreur Lors de l'insertion des bonnes valeurs elements de controle dans la table \"ANOHOSP\" dans la base SQL");
 
-                if (i_numSeuil == 0) Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(Quatevia.Pmsi.Pivoine.Metier.Log.RCS_P3_AUCUNE_ERREUR);
+                if (i_numSeuil == 0) Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(Log.RCS_P3_AUCUNE_ERREUR);
 
                 i_numSeuil = 0;
                 // recuperer les NOSEJ differents foires
@@ -832,7 +832,7 @@ namespace Quatevia.PIVOINE.SERVICE
                     foreach (List<object> array in t_err_hosp)
                     {
                         i_numSeuil++;
-                        Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(string.Format(Log.RCS_P3_LIGNEHOSPPMSI_NUMSEJ_ADMDIF, array[0].ToString()));
+                        Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(string.Format(Log.RCS_P3_LIGNEHOSPPMSI_NUMSEJ_ADMDIF, array.ToArray()));
                     }
                     #endregion
 
@@ -844,7 +844,7 @@ namespace Quatevia.PIVOINE.SERVICE
                             throw new Exception("Erreur Lors de la suppression des champs NOSEJ \"NOT NULL\" de la table \"HOSPPMSI\" dans la base");
                     }
 
-                    if (i_numSeuil == 0) Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(Quatevia.Pmsi.Pivoine.Metier.Log.RCS_P3_AUCUNE_ERREUR);
+                    if (i_numSeuil == 0) Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(Log.RCS_P3_AUCUNE_ERREUR);
 
                     i_numSeuil = 0;
                 }
@@ -882,10 +882,10 @@ namespace Quatevia.PIVOINE.SERVICE
                     foreach (List<object> array in idadmin_Err2)
                     {
                         i_numSeuil_1++;
-                        Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(string.Format(Log.RCS_P4_LIGNE_NUMADM_NON_PRESENT_ANOHOSP, array[0].ToString()));
+                        Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(string.Format(Log.RCS_P4_LIGNE_NUMADM_NON_PRESENT_ANOHOSP, array.ToArray()));
                     }
                 }
-                if (i_numSeuil_1 == 0) Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(Quatevia.Pmsi.Pivoine.Metier.Log.RCS_P4_AUCUNE_ERREUR);
+                if (i_numSeuil_1 == 0) Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(Log.RCS_P4_AUCUNE_ERREUR);
             }
             catch (System.Exception ex)
             {
@@ -938,7 +938,7 @@ namespace Quatevia.PIVOINE.SERVICE
         {
             try
             {
-                Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(string.Format(Quatevia.Pmsi.Pivoine.Metier.Log.ENTETE_RAPPORT_CHAINAGE_SEJOUR, DateTime.Now.ToString()));
+                Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(string.Format(Log.ENTETE_RAPPORT_CHAINAGE_SEJOUR, DateTime.Now.ToString()));
                 // HOSPPMSI is loaded first. If it is empty, ANO_HOSP is never read.
                 Importer_HOSP_PMSI();
                 Importer_ANO_HOSP();
