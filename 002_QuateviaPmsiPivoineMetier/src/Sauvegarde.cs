@@ -75,7 +75,8 @@ namespace Quatevia.Pmsi.Pivoine.Metier
                 else
                 {
                     hosFichierPmsi = Rep.Wks + "hospi_PMSI.txt";
-                    File.Copy(hosFichierPmsi, cheminDest + "hospi_PMSI_DEFAUT_ISSU_DEP.txt");
+                    if (File.Exists(hosFichierPmsi))
+                    { File.Copy(hosFichierPmsi, cheminDest + "hospi_PMSI_DEFAUT_ISSU_DEP.txt"); }
                 }
                 hosFichierPmsi = Rep.Wks +  "hospi_PMSI.txt";
                 if (File.Exists(hosFichierPmsi))
