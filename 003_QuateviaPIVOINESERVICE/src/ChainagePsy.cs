@@ -268,9 +268,8 @@ namespace Quatevia.PIVOINE.SERVICE
                     throw new Exception("Erreur Lors de la création de la table \"ANOHOSP\" dans la base SQL");
                 }
 
-                // Reopened without an encoding argument, unlike the Encoding.Default writer that
-                // produced the file, so non-ASCII characters may read differently.
-                swf = new StreamReader(strPathTmp + Constantes.ANO_HOSP_FILE_TMP);
+                // Reopened in the Encoding.Default of the writer that produced the file.
+                swf = new StreamReader(strPathTmp + Constantes.ANO_HOSP_FILE_TMP, Encoding.Default);
                 // Fixed-width layout of the trimmed line, in order: 4-character return code,
                 // 17-character stay number, 20-character admin id, 106-character header,
                 // 3-character trailer.
@@ -366,6 +365,9 @@ namespace Quatevia.PIVOINE.SERVICE
             //Verif existance du fichier
             if (!File.Exists(chaineHospPMSI_File))
                 throw new FileNotFoundException(Constantes.HOSP_PMSI_FICHIER_NOTFOUND, chaineHospPMSI_File);
+            StreamWriter swtmp = null;
+            StreamReader srtmp = null;
+            StreamReader sr = null;
             try
             {
                 string strPathTmp = Path.GetTempPath();
@@ -375,10 +377,9 @@ namespace Quatevia.PIVOINE.SERVICE
                 //Delecture du fichier .raw afin de garder seulement les lignes de la bonne longueur et d'elever les espaces
                 string pathTmpHospPrep = Path.GetTempPath() + Constantes.HOSP_PMSI_FILE_TMP;
                 File.Delete(pathTmpHospPrep);
-                // Neither stream is closed if an exception happens before the explicit Close calls
-                // below.
-                StreamWriter swtmp = new StreamWriter(pathTmpHospPrep, false, Encoding.Default);
-                StreamReader srtmp = new StreamReader(chaineHospPMSI_File, Encoding.Default);
+                // Closed explicitly below, and again in finally when an exception comes first.
+                swtmp = new StreamWriter(pathTmpHospPrep, false, Encoding.Default);
+                srtmp = new StreamReader(chaineHospPMSI_File, Encoding.Default);
                 string line = string.Empty;
                 int i_ignore;
                 int i_lineread = i_ignore = 0;
@@ -425,7 +426,7 @@ namespace Quatevia.PIVOINE.SERVICE
                     throw new Exception("Erreur Lors de la création de la table \"HOSPPMSI\" dans la base SQL");
                 }
 
-                StreamReader sr = new StreamReader(strPathTmp + Constantes.HOSP_PMSI_FILE_TMP);
+                sr = new StreamReader(strPathTmp + Constantes.HOSP_PMSI_FILE_TMP, Encoding.Default);
                 List<Format> lformat = new List<Format>();
                 // Creation du derniers fichier a importer (bon)
                 lformat.Add(new Format("IDADMIN", 20, DbType.String, true));
@@ -448,6 +449,12 @@ namespace Quatevia.PIVOINE.SERVICE
             catch (Exception e)
             {
                 throw new PivoineException(e.Message, e, Constantes.HOSP_PMSI_IMPORT);
+            }
+            finally
+            {
+                if (swtmp != null) swtmp.Close();
+                if (srtmp != null) srtmp.Close();
+                if (sr != null) sr.Close();
             }
         }
 
