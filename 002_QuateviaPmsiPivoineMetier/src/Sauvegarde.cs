@@ -267,8 +267,8 @@ namespace Quatevia.Pmsi.Pivoine.Metier
                 file.Close();
                 DirectoryInfo di = new DirectoryInfo(repWks);
                 // Every copied file, .txt and .xml alike, is removed before the folder is deleted.
-                FileInfo[] fifi = di.GetFiles();
-                foreach (FileInfo fi in fifi)
+                FileInfo[] fichiers = di.GetFiles();
+                foreach (FileInfo fi in fichiers)
                 {
                    
                     fi.Delete();
