@@ -180,7 +180,7 @@ namespace Quatevia.PIVOINE.SERVICE
 
             StreamReader sr = null;
             StreamWriter sw = null;
-            StreamReader swf = null;
+            StreamReader srtmp = null;
             try
             {
                 string strPathTmp = Path.GetTempPath();
@@ -269,7 +269,7 @@ namespace Quatevia.PIVOINE.SERVICE
                 }
 
                 // Reopened in the Encoding.Default of the writer that produced the file.
-                swf = new StreamReader(strPathTmp + Constantes.ANO_HOSP_FILE_TMP, Encoding.Default);
+                srtmp = new StreamReader(strPathTmp + Constantes.ANO_HOSP_FILE_TMP, Encoding.Default);
                 // Fixed-width layout of the trimmed line, in order: 4-character return code,
                 // 17-character stay number, 20-character admin id, 106-character header,
                 // 3-character trailer.
@@ -280,11 +280,11 @@ namespace Quatevia.PIVOINE.SERVICE
                 lformat.Add(new Format("ENTETE", 106, DbType.String, false));
                 lformat.Add(new Format("FINENR", 3, DbType.String, true));
 
-                if (!_base.InsertionParFichierParFormat(Requete.INSERTION_ANO_HOSP, swf, lformat))
+                if (!_base.InsertionParFichierParFormat(Requete.INSERTION_ANO_HOSP, srtmp, lformat))
                     throw new Exception("Erreur Insertion fichier dans la table \"ANOHOSP\" dans la base");
                 // Closed here on success and again in finally on failure. Closing a StreamReader
                 // twice is harmless.
-                swf.Close();
+                srtmp.Close();
 
                 // Removes ANOHOSP rows rejected by the case or whitespace rule in DELETE_ANO_HOSP,
                 // so only cleaned rows take part in the duplicate checks.
@@ -297,7 +297,7 @@ namespace Quatevia.PIVOINE.SERVICE
             }
             finally
             {
-                if (swf != null) swf.Close();
+                if (srtmp != null) srtmp.Close();
             }
         }
 
@@ -366,8 +366,8 @@ namespace Quatevia.PIVOINE.SERVICE
             if (!File.Exists(chaineHospPMSI_File))
                 throw new FileNotFoundException(Constantes.HOSP_PMSI_FICHIER_NOTFOUND, chaineHospPMSI_File);
             StreamWriter swtmp = null;
-            StreamReader srtmp = null;
             StreamReader sr = null;
+            StreamReader srtmp = null;
             try
             {
                 string strPathTmp = Path.GetTempPath();
@@ -379,13 +379,13 @@ namespace Quatevia.PIVOINE.SERVICE
                 File.Delete(pathTmpHospPrep);
                 // Closed explicitly below, and again in finally when an exception comes first.
                 swtmp = new StreamWriter(pathTmpHospPrep, false, Encoding.Default);
-                srtmp = new StreamReader(chaineHospPMSI_File, Encoding.Default);
+                sr = new StreamReader(chaineHospPMSI_File, Encoding.Default);
                 string line = string.Empty;
                 int i_ignore;
                 int i_lineread = i_ignore = 0;
                 int i_linekeep = 0;
                 int i_lineremove = 0;
-                while ((line = srtmp.ReadLine()) != null)
+                while ((line = sr.ReadLine()) != null)
                 {
                     i_lineread++;
                     if (line.Length == 0)
@@ -414,7 +414,7 @@ namespace Quatevia.PIVOINE.SERVICE
                 PivoineManager.RapportChainageSejour(Log.FIN_RAPPORT);
 
                 swtmp.Close();
-                srtmp.Close();
+                sr.Close();
 
                 // An input where every non-empty line had the wrong length also counts as empty.
                 if (i_linekeep == 0) throw new Exception("Le fichier HOSPPMSI est vide." + Environment.NewLine + "Vérifier que vous avez bien téléchargé les fichiers dans le bon sens.");
@@ -426,16 +426,16 @@ namespace Quatevia.PIVOINE.SERVICE
                     throw new Exception("Erreur Lors de la création de la table \"HOSPPMSI\" dans la base SQL");
                 }
 
-                sr = new StreamReader(strPathTmp + Constantes.HOSP_PMSI_FILE_TMP, Encoding.Default);
+                srtmp = new StreamReader(strPathTmp + Constantes.HOSP_PMSI_FILE_TMP, Encoding.Default);
                 List<Format> lformat = new List<Format>();
                 // Creation du derniers fichier a importer (bon)
                 lformat.Add(new Format("IDADMIN", 20, DbType.String, true));
                 lformat.Add(new Format("NOSEJ", 20, DbType.String, true));
 
 
-                if (!_base.InsertionParFichierParFormat(Requete.INSERT_HOSP_PMSI, sr, lformat))
+                if (!_base.InsertionParFichierParFormat(Requete.INSERT_HOSP_PMSI, srtmp, lformat))
                     throw new Exception("Erreur Insertion fichier dans la table \"HOSPPMSI\" dans la base");
-                sr.Close();
+                srtmp.Close();
 
                 // Both columns are trimmed of the padding added above before the rows with a null
                 // stay number are deleted.
@@ -453,8 +453,8 @@ namespace Quatevia.PIVOINE.SERVICE
             finally
             {
                 if (swtmp != null) swtmp.Close();
-                if (srtmp != null) srtmp.Close();
                 if (sr != null) sr.Close();
+                if (srtmp != null) srtmp.Close();
             }
         }
 
