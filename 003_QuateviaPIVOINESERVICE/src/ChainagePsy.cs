@@ -580,7 +580,7 @@ namespace Quatevia.PIVOINE.SERVICE
                 _TypeErr6.NumControl = 6; _TypeErr6.LibType = Quatevia.Pmsi.Pivoine.Metier.Message.LIB_TYPE6;
 
                 // Variable pour le compte d'anomalie
-                int nb1 = 0, nb21 = 0, nb31 = 0, nb411 = 0, nb51 = 0, nb61 = 0;
+                int nb1 = 0, nb21 = 0, nb31 = 0, nb41 = 0, nb51 = 0, nb61 = 0;
                 foreach (List<object> array in tabAno_Final)
                 {
                     // A row with no correspondence entry aborts the export, which ends the run
@@ -697,10 +697,10 @@ namespace Quatevia.PIVOINE.SERVICE
                         switch (sR2)
                         {
                             case "A":
-                                _err.LibCodeRetour = Message.CODE_RETOUR_41; _err.NumControl = 4; nb411++;
+                                _err.LibCodeRetour = Message.CODE_RETOUR_41; _err.NumControl = 4; nb41++;
                                 break;
                             case "9":
-                                _err.LibCodeRetour = Message.CODE_RETOUR_9; _err.NumControl = 4; nb411++;
+                                _err.LibCodeRetour = Message.CODE_RETOUR_9; _err.NumControl = 4; nb41++;
                                 break;
                         }
                         _dsAno.ERREUR.Rows.Add(_err);
@@ -750,7 +750,7 @@ namespace Quatevia.PIVOINE.SERVICE
                 _TypeErr1.NbErreur = nb1;
                 _TypeErr2.NbErreur = nb21;
                 _TypeErr3.NbErreur = nb31;
-                _TypeErr4.NbErreur = nb411;
+                _TypeErr4.NbErreur = nb41;
                 _TypeErr5.NbErreur = nb51;
                 _TypeErr6.NbErreur = nb61;
 
@@ -799,11 +799,11 @@ namespace Quatevia.PIVOINE.SERVICE
                 i_numSeuil = 0;
                 // Selected before DELETE_ANOHOSP_IDADMIN runs, so the report lists the ids that
                 // the delete is about to remove.
-                List<List<object>> tabDoublons4 = _base.Selection(Requete.SELECT_IDADMIN_SUP_1);
+                List<List<object>> tabDoublons = _base.Selection(Requete.SELECT_IDADMIN_SUP_1);
                 #region Gestion des Erreurs !! Comptage d'erreurs de patien rejetes !! <= 1
 
                 Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(Log.RCS_P3_ANOHOSP_NUMADM_PATIENTDIF);
-                foreach (List<object> array in tabDoublons4)
+                foreach (List<object> array in tabDoublons)
                 {
                     i_numSeuil++;
                     Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(string.Format(Log.RCS_P3_LIGNE_ANOHOSP_NUMADM_PATIENTDIF, array.ToArray()));
@@ -868,7 +868,7 @@ namespace Quatevia.PIVOINE.SERVICE
         /// </summary>
         private void Creer_ANO_PMSI()
         {
-            int i_numSeuil_1 = 0;
+            int i_numSeuil = 0;
             try
             {
                 Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(Log.RCS_P4_NUMADM_NON_PRESENT_ANOHOSP);
@@ -881,18 +881,18 @@ namespace Quatevia.PIVOINE.SERVICE
                 if (!_base.Insertion(Requete.INSERT_ANO_PMSI))
                     throw new Exception("Erreur Lors de l'insetion des valeurs dans la table \"ANOPMSI\" dans la base SQL");
 
-                List<List<object>> idadmin_Err2 = _base.Selection(Requete.SELECT_HOSP_PMSI);
+                List<List<object>> idadmin_Err = _base.Selection(Requete.SELECT_HOSP_PMSI);
 
                 // Gestion des erreurs
-                if (idadmin_Err2.Count > 0)
+                if (idadmin_Err.Count > 0)
                 {
-                    foreach (List<object> array in idadmin_Err2)
+                    foreach (List<object> array in idadmin_Err)
                     {
-                        i_numSeuil_1++;
+                        i_numSeuil++;
                         Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(string.Format(Log.RCS_P4_LIGNE_NUMADM_NON_PRESENT_ANOHOSP, array.ToArray()));
                     }
                 }
-                if (i_numSeuil_1 == 0) Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(Log.RCS_P4_AUCUNE_ERREUR);
+                if (i_numSeuil == 0) Quatevia.PIVOINE.COMMON.PivoineManager.RapportChainageSejour(Log.RCS_P4_AUCUNE_ERREUR);
             }
             catch (System.Exception ex)
             {
