@@ -493,7 +493,7 @@ namespace Quatevia.PIVOINE.SERVICE
                 sRet = Quatevia.PIVOINE.COMMON.Utils.calcidsej(IPP, DateRef);
                 // Pads on the left to at least six characters and keeps the first six. Example:
                 // "12345" becomes " 12345", and a 7-character result is cut to its first six.
-                return sRet.ToString().PadLeft(6).Substring(0, 6);
+                return sRet.PadLeft(6).Substring(0, 6);
             }
             catch (System.Exception ex)
             {
@@ -593,14 +593,13 @@ namespace Quatevia.PIVOINE.SERVICE
 
                     DateTime d1 = Convert.ToDateTime(array[1]);//def_41803
                     DateTime d2 = Convert.ToDateTime(array[2]);//def_41803
-                    DateTime d3 = default(DateTime);//def_41803
                     #region Mapping pour avoir en format DDMMYYYY
 
                     string strDJ_1 = d1.Day.ToString().PadLeft(2, '0') + (d1.Month.ToString().PadLeft(2, '0')) + (d1.Year.ToString().PadLeft(4, '0'));//def_41803
                     string strDJ_2 = "";//def_41803
                     // A null exit date is read as default(DateTime) and written as eight spaces
                     // instead of 01010001.
-                    if (d2 == d3)//def_41803
+                    if (d2 == default(DateTime))//def_41803
                         strDJ_2 = "".PadLeft(8);//def_41803
                     else//def_41803
                         strDJ_2 = d2.Day.ToString().PadLeft(2, '0') + (d2.Month.ToString().PadLeft(2, '0')) + (d2.Year.ToString().PadLeft(4, '0'));//def_41803
